@@ -108,9 +108,10 @@ namespace UsbApp
             if (m_SendCombo.Focused)
             {
                 // KeyPreview lets the form see the key before the combo, so Enter in the command
-                // box sends.
+                // box sends. Handled keeps Mono from passing the same Enter to the form twice.
                 if (e.KeyChar == '\r')
                 {
+                    e.Handled = true;
                     btn_send.PerformClick();
                 }
             }
@@ -543,11 +544,11 @@ namespace UsbApp
                 // The path is recovered from the checkbox caption, so this prefix must match the
                 // text set when logging started.
                 string filename = LogOnFilecheckBox1.Text.Replace("Log on :", "");
-                Process.Start(filename);
                 LogOnFilecheckBox1.Text = "Log on file:";
                 m_StreamWriter.Close();
                 m_StreamWriter.Dispose();
                 m_StreamWriter = null;
+                Process.Start(filename);
             }
         }
 

@@ -142,10 +142,10 @@ namespace UsbApp
 			string selassyPth = Application.ExecutablePath;
 	 
 			// This gives the program's folder, so "C:\App\tool.exe" becomes
-			// "C:\App\command_list.txt".
-			int assyBslIndx = selassyPth.LastIndexOfAny(new char []{'\\'});
+			// "C:\App\command_list.txt" and, under Mono, "/app/tool.exe" "/app/command_list.txt".
+			int assyBslIndx = selassyPth.LastIndexOfAny(new char []{'\\', '/'});
 			selassyPth =selassyPth.Substring(0,assyBslIndx);
-			selassyPth += "\\command_list.txt";
+			selassyPth += Path.DirectorySeparatorChar + "command_list.txt";
 
 			FileInfo file = new FileInfo(selassyPth);
 			if(!file.Exists)
