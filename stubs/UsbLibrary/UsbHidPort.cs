@@ -130,20 +130,28 @@ namespace UsbLibrary
             seen = now;
             foreach (string device in before)
             {
-                if (Array.IndexOf(now, device) < 0) owner.BeginInvoke((MethodInvoker)delegate { Plugged(device, false); });
+                if (Array.IndexOf(now, device) < 0) owner.BeginInvoke((MethodInvoker)delegate { Unplugged(device); });
             }
             foreach (string device in now)
             {
-                if (Array.IndexOf(before, device) < 0) owner.BeginInvoke((MethodInvoker)delegate { Plugged(device, true); });
+                if (Array.IndexOf(before, device) < 0) owner.BeginInvoke((MethodInvoker)delegate { Plugged(device); });
             }
         }
 
-        private void Plugged(string device, bool arrived)
+        private void Plugged(string device)
         {
-            Raise(arrived ? OnDeviceArrived : OnDeviceRemoved, device);
-            if (!HidBus.Matches(device, VendorId, ProductId)) return;
-            if (!arrived) SpecifiedDevice = null;
-            Raise(arrived ? OnSpecifiedDeviceArrived : OnSpecifiedDeviceRemoved, this);
+            Raise(OnDeviceArrived, device);
+            if (HidBus.Matches(device, VendorId, ProductId)) Raise(OnSpecifiedDeviceArrived, this);
+        }
+
+        // The filter is read before OnDeviceRemoved, whose handler may select another device.
+        private void Unplugged(string device)
+        {
+            bool specified = HidBus.Matches(device, VendorId, ProductId);
+            Raise(OnDeviceRemoved, device);
+            if (!specified) return;
+            SpecifiedDevice = null;
+            Raise(OnSpecifiedDeviceRemoved, this);
         }
 
         protected override void Dispose(bool disposing)
