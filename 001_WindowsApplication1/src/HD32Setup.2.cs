@@ -47,7 +47,8 @@ namespace WindowsApplication1
 
         private void button2_Click(object sender, EventArgs e)
         {
-
+            // Cancel's DialogResult closes only a modal dialog; Program runs this one as the main window.
+            Close();
         }
 
         /// <summary>
