@@ -223,6 +223,19 @@ public class HD32SetupTests : IDisposable
 	}
 
 	[Fact]
+	public void LogCheckBoxEditIsCommittedAtOnce()
+	{
+		HD32Setup f = Open();
+		DataGridView grid = Get<DataGridView>(f, "CHSettingGridView");
+		grid.CurrentCell = grid.Rows[2].Cells[3];
+		grid.BeginEdit(false);
+		((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = true;
+		Set(grid, "isCurrentCellDirty", true);
+		Call(f, "CHSettingGridView_CurrentCellDirtyStateChanged", grid, EventArgs.Empty);
+		Assert.Equal(true, grid.Rows[2].Cells[3].Value);
+	}
+
+	[Fact]
 	public void LevelMovesBetweenLockedAndFactoryAreBlocked()
 	{
 		HD32Setup f = Open();
