@@ -1,6 +1,6 @@
 // Example caller of the windows that 001_WindowsApplication1 makes for a caller:
 //   Example monitor FILE   MonitorContainerForm: SetHeader with the file's first line, then Update
-//                          with each next line, one a second (the readings repeat at the end), and
+//                          with each next line, one a second, and
 //                          prints the start-log, stop-log and mail flags when they rise;
 //   Example pdf            CheckPDF_file_Form, printing the chosen file and password on OK.
 
@@ -41,8 +41,12 @@ static class Example
 		timer.Interval = 1000;
 		timer.Tick += delegate
 		{
-			monitor.Update(lines[next]);
-			next = next % (lines.Length - 1) + 1;
+			if (next == lines.Length)
+			{
+				timer.Stop();
+				return;
+			}
+			monitor.Update(lines[next++]);
 			if (monitor.m_bInstrStartLog)
 			{
 				monitor.m_bInstrStartLog = false;
