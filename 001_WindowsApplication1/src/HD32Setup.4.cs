@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
@@ -70,6 +71,7 @@ namespace WindowsApplication1
 			for (int i = 0; i < 6; i++)
 				ProbeGridView.Columns[i].ReadOnly = true;
 			ProbeGridView.Columns[7].FillWeight = 400;
+			ProbeGridView.EditingControlShowing += ProbeGridView_EditingControlShowing;
 
 			CHSettingGridView.AllowUserToAddRows = false;
 			CHSettingGridView.Columns.Add("Channel", "Channel");
@@ -220,6 +222,34 @@ namespace WindowsApplication1
 		{
 			if (CHSettingGridView.IsCurrentCellDirty)
 				CHSettingGridView.CommitEdit(DataGridViewDataErrorContexts.Commit);
+		}
+
+		/// <summary>
+		/// Mono's DataGridView neither marks the current cell dirty nor raises CurrentCellDirtyStateChanged,
+		/// so under Mono a choice in a column 6 combo is handed on to ProbeGridView_CurrentCellDirtyStateChanged
+		/// here. Windows raises the event itself and has no such field, so there nothing is hooked.
+		/// </summary>
+		private static readonly FieldInfo m_MonoCellDirty = typeof(DataGridView).GetField("isCurrentCellDirty", BindingFlags.NonPublic | BindingFlags.Instance);
+
+		private void ProbeGridView_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+		{
+			ComboBox combo = e.Control as ComboBox;
+			if (combo != null && m_MonoCellDirty != null)
+			{
+				combo.SelectionChangeCommitted -= ProbeGridView_ComboSelectionChangeCommitted;
+				combo.SelectionChangeCommitted += ProbeGridView_ComboSelectionChangeCommitted;
+			}
+		}
+
+		private void ProbeGridView_ComboSelectionChangeCommitted(object sender, EventArgs e)
+		{
+			// As on Windows, choosing the value that the cell already holds leaves it clean.
+			if (ProbeGridView.CurrentCell.Value.Equals(((ComboBox)sender).SelectedItem))
+				return;
+			m_MonoCellDirty.SetValue(ProbeGridView, true);
+			ProbeGridView_CurrentCellDirtyStateChanged(ProbeGridView, e);
+			m_MonoCellDirty.SetValue(ProbeGridView, false);
+			ProbeGridView.Invalidate();
 		}
 
 		private System.ComponentModel.IContainer components = null;

@@ -94,15 +94,15 @@ public class HD32SetupTests : IDisposable
 		Call(f, "ProbeGridView_CellContentClick", grid, new DataGridViewCellEventArgs(7, row));
 	}
 
-	// Picking a column 6 value. Mono's DataGridView never raises CurrentCellDirtyStateChanged and
-	// keeps IsCurrentCellDirty false, so the test sets that state as Windows' grid does.
+	// Picking a column 6 value in the cell's combo, as the user does.
 	static void PickUserRange(HD32Setup f, int row, string value)
 	{
 		DataGridView grid = Get<DataGridView>(f, "ProbeGridView");
-		Call(f, "ProbeGridView_CellEnter", grid, new DataGridViewCellEventArgs(6, row));
-		grid.Rows[row].Cells[6].Value = value;
-		Set(grid, "isCurrentCellDirty", true);
-		Call(f, "ProbeGridView_CurrentCellDirtyStateChanged", grid, EventArgs.Empty);
+		grid.CurrentCell = grid.Rows[row].Cells[6];
+		grid.BeginEdit(false);
+		ComboBox combo = (ComboBox)grid.EditingControl;
+		combo.SelectedItem = value;
+		Call(combo, "OnSelectionChangeCommitted", EventArgs.Empty);
 	}
 
 	[Fact]
