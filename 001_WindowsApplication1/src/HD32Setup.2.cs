@@ -54,7 +54,7 @@ namespace WindowsApplication1
         /// <summary>
         /// Choosing the current level again needs no password. Any other choice clears the
         /// change-password mode and unlocks the password box, except the blocked moves between
-        /// levels 0 and 2.
+        /// levels 0 and 2, which put the box back to the current level.
         /// </summary>
         private void UserTypecomboBox1_SelectedIndexChanged(System.Object sender, System.EventArgs e)
         {
@@ -101,15 +101,17 @@ namespace WindowsApplication1
             ResourceManager rsm = new ResourceManager("WindowsApplication1.Properties.Resources", rscAssembly);
 
             // Level 2 cannot go straight to level 0, and level 0 cannot go straight to level 2;
-            // both return before the password box is unlocked.
+            // both go back to the current level before the password box is unlocked.
             if (m_nCurrUser == 2 && UserTypecomboBox1.SelectedIndex == 0)
             {
                 System.Windows.Forms.MessageBox.Show(rsm.GetString("factory_to_locked_ko"), "Evtavia9", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                UserTypecomboBox1.SelectedIndex = m_nCurrUser;
                 return;
             }
             if (m_nCurrUser == 0 && UserTypecomboBox1.SelectedIndex == 2)
             {
                 System.Windows.Forms.MessageBox.Show(rsm.GetString("locked_to_factory_ko"), "Evtavia9", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                UserTypecomboBox1.SelectedIndex = m_nCurrUser;
                 return;
             }
 

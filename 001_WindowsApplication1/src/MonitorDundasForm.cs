@@ -284,12 +284,11 @@ namespace WindowsApplication1
                     gaugeContainer1.NumericIndicators["NumericIndicator1"].Digits = strData.Length;
 
 
-                    gaugeContainer1.Labels["Label7"].Text = m_strMin;
-
                     // 9999 means no reading yet, so the first parsed value seeds both the number
                     // and its raw text. After that only a strictly lower value replaces it.
                     if (m_fMin == 9999) { m_fMin = fData; m_strMin = strData; }
                     if (fData < m_fMin) { m_fMin = fData; m_strMin = strData; }
+                    gaugeContainer1.Labels["Label7"].Text = m_strMin;
 
                     gaugeContainer1.NumericIndicators["NumericIndicator1"].Value = m_fMin;
 

@@ -236,17 +236,23 @@ public class HD32SetupTests : IDisposable
 	}
 
 	[Fact]
-	public void LevelMovesBetweenLockedAndFactoryAreBlocked()
+	public void LevelMovesBetweenLockedAndFactoryAreRefusedAndNotApplied()
 	{
-		HD32Setup f = Open();
-		ComboBox level = Get<ComboBox>(f, "UserTypecomboBox1");
-		Answer(Ok, Ok);
-		Set(f, "m_nCurrUser", 0);
-		level.SelectedIndex = 2;
-		Set(f, "m_nCurrUser", 2);
-		level.SelectedIndex = 0;
-		Assert.Equal(new[] { Res("locked_to_factory_ko"), Res("factory_to_locked_ko") }, said);
-		Assert.False(Get<TextBox>(f, "UserPasswordTextBox").Enabled);
+		Answer(Ok, Ok, Ok, Ok);
+		foreach (int from in new[] { 0, 2 })
+		{
+			File.WriteAllLines(file, File.ReadAllLines(file).Select(l => l.StartsWith("user_level=") ? "user_level=" + from : l));
+			HD32Setup f = Open();
+			ComboBox level = Get<ComboBox>(f, "UserTypecomboBox1");
+			level.SelectedIndex = 1;
+			Get<TextBox>(f, "UserPasswordTextBox").Text = "1234";
+			level.SelectedIndex = 2 - from;
+			Assert.Equal(from, level.SelectedIndex);
+			Assert.False(Get<TextBox>(f, "UserPasswordTextBox").Enabled);
+			Get<Button>(f, "Applybutton1").PerformClick();
+			Assert.Equal(from.ToString(), Stored()["user_level"]);
+		}
+		Assert.Equal(new[] { Res("insert_psw"), Res("locked_to_factory_ko"), Res("insert_psw"), Res("factory_to_locked_ko") }, said);
 	}
 
 	[Fact]

@@ -290,6 +290,8 @@ public class MonitorTests : IDisposable
 		Assert.True(!value.Visible && Label(ch, "Label2").Visible && Label(ch, "Label8").Visible);
 		Assert.Equal("1.23E+05", Label(ch, "Label2").Text);
 		Assert.Equal(123000, max.Value);
+		ch.Update("-4.0E+00");
+		Assert.Equal(new[] { "-4.0E+00", "1.23E+05" }, new[] { Label(ch, "Label7").Text, Label(ch, "Label8").Text });
 
 		ch.Update("COM Err");
 		Assert.False(value.Visible);
