@@ -56,9 +56,8 @@ namespace WindowsApplication1
 			Assembly espressioniAssembly = this.GetType().Assembly;
 			ResourceManager espressioniResourceManager = new ResourceManager("WindowsApplication1.Properties.Resources", espressioniAssembly);
 
-			// Any path containing ".pdf" or ".PDF" passes, while other casings such as ".Pdf" are
-			// rejected.
-			if (m_strFileName.Contains(".pdf") == false && m_strFileName.Contains(".PDF") == false)
+			// Only a name ending in ".pdf", in any casing, passes.
+			if (m_strFileName.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase) == false)
 			{
 				MessageBox.Show( espressioniResourceManager.GetString("sel_pdf_file") );
 				return;

@@ -57,11 +57,11 @@ namespace WindowsApplication1
 
 		private void Applybutton1_Click(object sender, EventArgs e)
 		{
-			// MonitorDundasForm.Update reads the level with Convert.ToDecimal and the duration
-			// with Convert.ToInt32, so only text they read is taken.
+			// MonitorDundasForm.Update reads the level with Convert.ToDecimal, a dot as the decimal
+			// separator, and the duration with Convert.ToInt32, so only text they read is taken.
 			try
 			{
-				Convert.ToDecimal(Lev_textBox.Text);
+				Convert.ToDecimal(Lev_textBox.Text.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator));
 				Convert.ToInt32(Duration_textBox.Text);
 			}
 			catch (SystemException)

@@ -125,14 +125,14 @@ namespace WindowsApplication1
 						bSendMail_HighLevel = true;
 						// If several instruments raise the same alarm in one pass, the message of
 						// the highest index wins.
-						strMailMsg_HighLevel = m_ArrayMonitorDundasForm[j].m_strMailMsg_HAlert;
+						strMailMsg_HighLevel = m_ArrayMonitorDundasForm[j].m_strMailMsg_HighLevel;
 					}
 
 					if (m_ArrayMonitorDundasForm[j].m_bSendMail_LowLevel == true)
 					{
 						m_ArrayMonitorDundasForm[j].m_bSendMail_LowLevel = false;
 						bSendMail_LowLevel = true;
-						strMailMsg_LowLevel = m_ArrayMonitorDundasForm[j].m_strMailMsg_LAlert;
+						strMailMsg_LowLevel = m_ArrayMonitorDundasForm[j].m_strMailMsg_LowLevel;
 					}
 				}
 			}

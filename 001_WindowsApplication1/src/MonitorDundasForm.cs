@@ -129,8 +129,8 @@ namespace WindowsApplication1
                 strData.Contains("STEADY")
             )
             {
-                // Status words hide the indicators and disable both alarm check boxes, and nothing
-                // in this form enables them again.
+                // Status words hide the indicators and disable both alarm check boxes until the
+                // next numeric reading.
                 gaugeContainer1.NumericIndicators["Indicator4"].Visible = false;
 
                 gaugeContainer1.Labels["Label2"].Visible = true;
@@ -165,6 +165,10 @@ namespace WindowsApplication1
 
                     gaugeContainer1.NumericIndicators["NumericIndicator1"].Visible = true;
                     gaugeContainer1.NumericIndicators["NumericIndicator2"].Visible = true;
+                    gaugeContainer1.Labels["Label3"].Visible = true;
+                    gaugeContainer1.Labels["Label4"].Visible = true;
+                    HLevcheckBox1.Enabled = true;
+                    LLevcheckBox1.Enabled = true;
 
                     int nStrLen = strData.Length;
                     int nLen = strData.Length;
@@ -235,13 +239,13 @@ namespace WindowsApplication1
                     // decimal separator and Convert.ToSingle reads '.' as a group separator.
                     // "12.5" would therefore come out as 125, so the dot is swapped to give
                     // "12,5", which is 12.5.
-                    if (NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator.Equals(","))
+                    if (NumberFormatInfo.CurrentInfo.NumberDecimalSeparator.Equals(","))
                     {
                         strData = strData.Replace(".", ",");    // sostituzione punto con ,
                     }
 
-                    // If the text still fails to parse, the exception is swallowed and fData stays
-                    // 0. That 0 then feeds the indicator, Min/Max and both alarm checks.
+                    // Text that still fails to parse is no reading: it leaves the indicator, Min/Max
+                    // and both alarm checks as they are.
                     float fData = 0;
                     try
                     {
@@ -249,7 +253,7 @@ namespace WindowsApplication1
                     }
                     catch (SystemException)
                     {
-
+                        return;
                     }
 
                     // Update the indicator's decimals
@@ -307,10 +311,10 @@ namespace WindowsApplication1
                     if (HLevcheckBox1.Checked && m_strHAlertLev != "")
                     {
                         DateTime AlertCheckTime = DateTime.Now;
-                        // Convert.ToDecimal parses the level with the current culture and throws
-                        // FormatException on text it cannot read. The comparison is strict, so a
+                        // Convert.ToDecimal parses the level with the current culture, a dot read as
+                        // its decimal separator, as for the reading. The comparison is strict, so a
                         // reading equal to the level never alarms.
-                        if (fData > (float)Convert.ToDecimal(m_strHAlertLev))
+                        if (fData > (float)Convert.ToDecimal(m_strHAlertLev.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator)))
                         {
                             // Year 1900 means the hold timer is idle, so the first reading above
                             // the level starts it.
@@ -379,9 +383,9 @@ namespace WindowsApplication1
 
                                 if (m_bSendMail_HAlert && !m_bHAlerExecuteOnce)
                                 {
-                                    // The line is appended to SendMail.txt and
-                                    // m_bSendMail_HighLevel is raised. This form never clears the
-                                    // flag.
+                                    // The line is appended to SendMail.txt, kept in
+                                    // m_strMailMsg_HighLevel, and m_bSendMail_HighLevel is raised.
+                                    // This form never clears the flag.
                                     m_bSendMail_HighLevel = true;
 
                                     StreamWriter sw = new StreamWriter("C:\\SendMail.txt", true);
@@ -389,7 +393,7 @@ namespace WindowsApplication1
                                     {
                                         StringBuilder sb = new StringBuilder();
                                         sb.AppendFormat("{0}: High level alert from channel {1} Lev={2} - Alert Lev={3} Alert duration={4} sec - Message:{5}", System.DateTime.Now, gaugeContainer1.Labels["Label1"].Text, strData, m_strHAlertLev, m_strHAlertDuration, m_strMailMsg_HAlert);
-                                        m_strMailMsg_HAlert = sb.ToString();
+                                        m_strMailMsg_HighLevel = sb.ToString();
                                         sw.WriteLine(sb);
                                         sw.Close();
                                     }
@@ -416,7 +420,7 @@ namespace WindowsApplication1
                     if (LLevcheckBox1.Checked && m_strLAlertLev != "")
                     {
                         DateTime AlertCheckTime = DateTime.Now;
-                        if (fData < (float)Convert.ToDecimal(m_strLAlertLev))
+                        if (fData < (float)Convert.ToDecimal(m_strLAlertLev.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator)))
                         {
                             if (LAlertStartTime.Year == 1900)
                             {
@@ -476,7 +480,7 @@ namespace WindowsApplication1
                                     {
                                         StringBuilder sb = new StringBuilder();
                                         sb.AppendFormat("{0}: Low level alert from channel {1} Lev={2} - Alert Lev={3} Alert duration={4} sec - Message:{5}", System.DateTime.Now, gaugeContainer1.Labels["Label1"].Text, strData, m_strLAlertLev, m_strLAlertDuration, m_strMailMsg_LAlert);
-                                        m_strMailMsg_LAlert = sb.ToString();
+                                        m_strMailMsg_LowLevel = sb.ToString();
                                         sw.WriteLine(sb);
                                         sw.Close();
                                     }
@@ -1135,6 +1139,8 @@ namespace WindowsApplication1
         public bool m_bInstrStopLog = false;
         public bool m_bSendMail_HighLevel = false;
         public bool m_bSendMail_LowLevel = false;
+        public string m_strMailMsg_HighLevel = "";
+        public string m_strMailMsg_LowLevel = "";
         #endregion RT part
     }
 }

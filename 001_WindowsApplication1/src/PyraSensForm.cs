@@ -23,7 +23,7 @@ namespace WindowsApplication1
 			// Input is "incident;reflected" with dot decimals. The dot becomes a comma in a comma
 			// culture so that Convert.ToDecimal below, which uses the current culture, can parse
 			// it.
-			if(  NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator.Equals(",") == true) // Comma used as  a decimal separator 
+			if(  NumberFormatInfo.CurrentInfo.NumberDecimalSeparator.Equals(",") == true) // Comma used as  a decimal separator 
 				m_strInput = m_strInput.Replace( ".", ",");
 
 			String[] words = m_strInput.Split(';');
@@ -37,8 +37,17 @@ namespace WindowsApplication1
 			float fIncSens;
 			float fReflSens;
 			
-			fIncSens = (float) Convert.ToDecimal(this.IncSens_textBox.Text);
-			fReflSens = (float) Convert.ToDecimal(this.ReflSens_textBox.Text);
+			// Text that is not a number gets the range message too.
+			try
+			{
+				fIncSens = (float) Convert.ToDecimal(this.IncSens_textBox.Text);
+				fReflSens = (float) Convert.ToDecimal(this.ReflSens_textBox.Text);
+			}
+			catch (SystemException)
+			{
+				MessageBox.Show( "Senitivity range  5000 - 30000", "Evtavia9", MessageBoxButtons.OK, MessageBoxIcon.Error );
+				return ;
+			}
 
 			// Both sensitivities must lie within 5000–30000 inclusive, otherwise the dialog stays
 			// open.

@@ -207,12 +207,29 @@ namespace WindowsApplication1
         {
             // Parsing uses the current culture. That is why Load converts stored dots to commas on
             // comma cultures.
-            float num = (float) Convert.ToDecimal(this.Volt_max_textBox.Text);
-            float num2 = (float) Convert.ToDecimal(this.Volt_min_textBox.Text);
-            float num3 = (float) Convert.ToDecimal(this.User_max_textBox.Text);
-            float num4 = (float) Convert.ToDecimal(this.User_min_textBox.Text);
-            // The limits are checked before any output is built. An early return keeps the dialog
-            // open and m_strOutput unchanged.
+            float num;
+            float num2;
+            float num3;
+            float num4;
+            try
+            {
+                num = (float) Convert.ToDecimal(this.Volt_max_textBox.Text);
+                num2 = (float) Convert.ToDecimal(this.Volt_min_textBox.Text);
+                num3 = (float) Convert.ToDecimal(this.User_max_textBox.Text);
+                num4 = (float) Convert.ToDecimal(this.User_min_textBox.Text);
+            }
+            catch (SystemException)
+            {
+                MessageBox.Show("Insert a number in each field", "Evtavia9", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            // The numbers, the range and the limits are checked before any output is built. An
+            // early return keeps the dialog open and m_strOutput unchanged.
+            if (this.RangecomboBox.SelectedIndex == -1)
+            {
+                MessageBox.Show("Select a range", "Evtavia9", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             if (this.m_nType == 0)
             {
                 if ((num < -20f) || (num > 20f))
@@ -330,7 +347,7 @@ namespace WindowsApplication1
             {
                 // Stored text always uses dots. On a comma culture the dots are swapped so that
                 // Convert parses the values in this form.
-                if (NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator.Equals(","))
+                if (NumberFormatInfo.CurrentInfo.NumberDecimalSeparator.Equals(","))
                 {
                     this.m_strInput = this.m_strInput.Replace(".", ",");
                 }
@@ -342,6 +359,7 @@ namespace WindowsApplication1
                 this.m_strInput = this.m_strInput.Replace("Imax=", "");
                 this.m_strInput = this.m_strInput.Replace("User min=", "");
                 this.m_strInput = this.m_strInput.Replace("User max=", "");
+                this.m_strInput = this.m_strInput.Replace("Range=", "");
                 string str = this.m_strInput;
                 char[] separator = new char[] { ';' };
                 string[] strArray = str.Split(separator);
@@ -367,17 +385,28 @@ namespace WindowsApplication1
         /// <summary>
         /// This handler keeps the user limits within the chosen span and shows them with that
         /// range's decimals. For example, at ±100 a max of 150 prompts the user. Yes gives 100.00
-        /// and -100.00; No restores the previous range.
+        /// and -100.00; No restores the previous range. A range that is kept is recorded.
         /// </summary>
         private void RangecomboBox_SelectedValueChanged(object sender, EventArgs e)
         {
             Assembly assembly = base.GetType().Assembly;
             ResourceManager manager = new ResourceManager("WindowsApplication1.Properties.Resources", assembly);
-            // With either box empty, nothing is checked or reformatted.
+            // With either box empty or not a number, nothing is checked or reformatted; Apply
+            // refuses a limit that is not a number.
             if ((this.User_max_textBox.Text != "") && (this.User_min_textBox.Text != ""))
             {
-                double a = Convert.ToDouble(this.User_max_textBox.Text);
-                double num2 = Convert.ToDouble(this.User_min_textBox.Text);
+                double a;
+                double num2;
+                try
+                {
+                    a = Convert.ToDouble(this.User_max_textBox.Text);
+                    num2 = Convert.ToDouble(this.User_min_textBox.Text);
+                }
+                catch (SystemException)
+                {
+                    this.m_RangecomboBoxSelectedIndex = this.RangecomboBox.SelectedIndex;
+                    return;
+                }
                 if (this.RangecomboBox.SelectedIndex == 0)
                 {
                     if ((Math.Abs(a) > 1.0) || (Math.Abs(num2) > 1.0))
@@ -468,6 +497,7 @@ namespace WindowsApplication1
                     this.User_min_textBox.Text = str5;
                 }
             }
+            this.m_RangecomboBoxSelectedIndex = this.RangecomboBox.SelectedIndex;
         }
     }
 }

@@ -403,21 +403,32 @@ public class HD32SetupTests : IDisposable
 		UserRangeForm d = new UserRangeForm { m_nType = 0, m_strInput = "0,0000; 10,0000;0,00;100,00;2" };
 		d.Show();
 		ComboBox range = Get<ComboBox>(d, "RangecomboBox");
-		Answer(Press(DialogResult.No), Press(DialogResult.Yes));
+		Answer(Press(DialogResult.No), Press(DialogResult.No), Press(DialogResult.Yes));
 		range.SelectedIndex = 1;
 		Assert.Equal(2, range.SelectedIndex);
 		Assert.Equal("100,00", Get<TextBox>(d, "User_max_textBox").Text);
+		// No goes back to the last range taken, not to the one loaded.
+		range.SelectedIndex = 3;
+		range.SelectedIndex = 1;
+		Assert.Equal(3, range.SelectedIndex);
+		Assert.Equal("100,0", Get<TextBox>(d, "User_max_textBox").Text);
 		range.SelectedIndex = 0;
 		Assert.Equal("1,0000", Get<TextBox>(d, "User_max_textBox").Text);
 		Assert.Equal("-1,0000", Get<TextBox>(d, "User_min_textBox").Text);
-		Assert.Equal(new[] { Res("out_range_10"), Res("out_range_1") }, said);
+		Assert.Equal(new[] { Res("out_range_10"), Res("out_range_10"), Res("out_range_1") }, said);
+
+		// The text as Apply writes it, labels and all, loads too.
+		UserRangeForm stored = new UserRangeForm { m_nType = 0, m_strInput = "Vmin=0.0000; Vmax=10.0000;User min=0.00;User max=100.00;Range=2" };
+		stored.Show();
+		Assert.Equal(2, Get<ComboBox>(stored, "RangecomboBox").SelectedIndex);
+		Assert.Equal("100,00", Get<TextBox>(stored, "User_max_textBox").Text);
 	}
 
 	[Fact]
 	public void UserRangeFormChecksItsLimitsAndWritesItsText()
 	{
 		HD32Setup f = Open();
-		Answer(Ok, Ok);
+		Answer(Ok, Ok, Ok, Ok, Ok);
 		foreach (int type in new[] { 0, 1 })
 		{
 			UserRangeForm d = new UserRangeForm { m_nType = type, m_strInput = "0,0000; 10,0000;0,00;100,00;2" };
@@ -430,14 +441,26 @@ public class HD32SetupTests : IDisposable
 			Assert.Equal(type == 0 ? "Vmin=0.0000; Vmax=20.0000;User min=0.00;User max=100.00;Range=2"
 				: "Imin=0.0000; Imax=20.0000;User min=0.00;User max=100.00;Range=2", d.m_strOutput);
 		}
-		Assert.Equal(new[] { "Vmax range -20V + 20V", "Imax range 0 - 24mA" }, said);
+		// A limit that is not a number, and no range chosen (no text to load), are refused.
+		UserRangeForm empty = new UserRangeForm { m_nType = 0, m_strInput = "" };
+		empty.Show();
+		foreach (string box in new[] { "Volt_min_textBox", "Volt_max_textBox", "User_max_textBox" })
+			Get<TextBox>(empty, box).Text = "10";
+		Press("Applybutton1")(empty); // User min left empty
+		Get<TextBox>(empty, "User_min_textBox").Text = "0";
+		Press("Applybutton1")(empty);
+		Get<TextBox>(empty, "User_min_textBox").Text = "x";
+		Get<ComboBox>(empty, "RangecomboBox").SelectedIndex = 2; // not checked, then refused on Apply
+		Press("Applybutton1")(empty);
+		Assert.Null(empty.m_strOutput);
+		Assert.Equal(new[] { "Vmax range -20V + 20V", "Imax range 0 - 24mA", "Insert a number in each field", "Select a range", "Insert a number in each field" }, said);
 	}
 
 	[Fact]
 	public void PyraSensFormChecksItsLimits()
 	{
 		HD32Setup f = Open();
-		Answer(Ok, Ok);
+		Answer(Ok, Ok, Ok);
 		PyraSensForm d = new PyraSensForm { m_strInput = "12000;11500" };
 		d.Show();
 		Get<TextBox>(d, "IncSens_textBox").Text = "4999";
@@ -445,7 +468,9 @@ public class HD32SetupTests : IDisposable
 		Get<TextBox>(d, "IncSens_textBox").Text = "30000";
 		Get<TextBox>(d, "ReflSens_textBox").Text = "30001";
 		Press("Applybutton1")(d);
+		Get<TextBox>(d, "ReflSens_textBox").Text = "";
+		Press("Applybutton1")(d);
 		Assert.Null(d.m_strOutput);
-		Assert.Equal(new[] { "Senitivity range  5000 - 30000", "Senitivity range  5000 - 30000" }, said);
+		Assert.Equal(new[] { "Senitivity range  5000 - 30000", "Senitivity range  5000 - 30000", "Senitivity range  5000 - 30000" }, said);
 	}
 }

@@ -63,9 +63,9 @@ public class MonitorTests : IDisposable
 			Thread.Sleep(10);
 	}
 
-	static MonitorContainerForm Monitor(string header)
+	static MonitorContainerForm Monitor(string header, int language = 1)
 	{
-		MonitorContainerForm monitor = new MonitorContainerForm(1);
+		MonitorContainerForm monitor = new MonitorContainerForm(language);
 		monitor.Show();
 		monitor.SetHeader(header);
 		Application.DoEvents();
@@ -197,6 +197,18 @@ public class MonitorTests : IDisposable
 		Assert.True(monitor.m_bInstrStartLog && monitor.bSendMail_HighLevel);
 		WaitForRuns(2);
 		Assert.Equal(new[] { 3, 2, 2 }, new[] { Lines(History), Lines(Mail), Lines("ran.txt") });
+		// The second mail carries the user's message once, and the dialog is still prefilled with it.
+		Assert.EndsWith("sec - Message:RH high", monitor.strMailMsg_HighLevel);
+		Assert.Equal(monitor.strMailMsg_HighLevel.IndexOf("Message:"), monitor.strMailMsg_HighLevel.LastIndexOf("Message:"));
+		Assert.Equal("RH high", ch.m_strMailMsg_HAlert);
+
+		// Language 0 (it-IT): a level typed with a dot is 10.5, not 105.
+		MonitorDundasForm italian = Channels(Monitor("T [°C];", 0))[0];
+		SetAlarm(italian, "HLevcheckBox1", "10.5", "0");
+		italian.Update("11");
+		Thread.Sleep(20);
+		italian.Update("11");
+		Assert.Equal("H ALERT", Label(italian, "Label5").Text);
 	}
 
 	[Fact]
@@ -263,6 +275,8 @@ public class MonitorTests : IDisposable
 		monitor.Update("9");
 		Assert.True(monitor.bSendMail_LowLevel);
 		Assert.Equal(new[] { 3, 2 }, new[] { Lines(History), Lines(Mail) });
+		Assert.Equal(monitor.strMailMsg_LowLevel.IndexOf("Message:"), monitor.strMailMsg_LowLevel.LastIndexOf("Message:"));
+		Assert.Equal("cold", ch.m_strMailMsg_LAlert);
 	}
 
 	[Fact]
@@ -274,6 +288,9 @@ public class MonitorTests : IDisposable
 		Assert.Equal(new[] { 12.345, 3, 6 }, new[] { Math.Round(value.Value, 3), value.Decimals, value.Digits });
 		Assert.Equal(12.345, min.Value, 3);
 		Assert.Equal(12.345, max.Value, 3);
+		ch.Update("10:15-20"); // shown as text; not a number, so not a Min of 0
+		Assert.Equal("10:15-20", Label(ch, "Label2").Text);
+		Assert.Equal(12.345, min.Value, 3);
 		ch.Update("-3.5");
 		Assert.Equal(new[] { -3.5, 1, 4 }, new[] { value.Value, value.Decimals, value.Digits });
 		Assert.Equal(new[] { 1, 4 }, new[] { min.Decimals, min.Digits });
@@ -327,9 +344,9 @@ public class MonitorTests : IDisposable
 
 		ch[3].m_bInstrStopLog = true;
 		ch[2].m_bSendMail_HighLevel = ch[4].m_bSendMail_HighLevel = ch[0].m_bSendMail_LowLevel = true;
-		ch[2].m_strMailMsg_HAlert = "b";
-		ch[4].m_strMailMsg_HAlert = "d";
-		ch[0].m_strMailMsg_LAlert = "a";
+		ch[2].m_strMailMsg_HighLevel = "b";
+		ch[4].m_strMailMsg_HighLevel = "d";
+		ch[0].m_strMailMsg_LowLevel = "a";
 		monitor.Update("1;;2;3;4");
 		Assert.True(monitor.m_bInstrStopLog && !monitor.m_bInstrStartLog && monitor.bSendMail_HighLevel && monitor.bSendMail_LowLevel);
 		Assert.Equal("d", monitor.strMailMsg_HighLevel);
