@@ -126,8 +126,8 @@ public class LansaLiaTests
         const string key = @"Software\LansaLia\SizeWindow";
         object old;
         bool had;   // the user's own window state is put back afterwards
-        using (RegistryKey k = Registry.LocalMachine.OpenSubKey(@"Software\LansaLia")) had = k != null;
-        using (RegistryKey k = Registry.LocalMachine.CreateSubKey(key)) { old = k.GetValue("Size"); k.SetValue("Size", 1); }
+        using (RegistryKey k = Registry.CurrentUser.OpenSubKey(@"Software\LansaLia")) had = k != null;
+        using (RegistryKey k = Registry.CurrentUser.CreateSubKey(key)) { old = k.GetValue("Size"); k.SetValue("Size", 1); }
         try
         {
             using (App f = new App())
@@ -142,13 +142,13 @@ public class LansaLiaTests
                 f.WindowState = FormWindowState.Normal;
                 f.Close();
             }
-            using (RegistryKey k = Registry.LocalMachine.OpenSubKey(key)) Assert.Equal("0", k.GetValue("Size").ToString());
+            using (RegistryKey k = Registry.CurrentUser.OpenSubKey(key)) Assert.Equal("0", k.GetValue("Size").ToString());
         }
         finally
         {
-            if (!had) Registry.LocalMachine.DeleteSubKeyTree(@"Software\LansaLia");
-            else if (old == null) Registry.LocalMachine.DeleteSubKey(key, false);
-            else using (RegistryKey k = Registry.LocalMachine.CreateSubKey(key)) k.SetValue("Size", old);
+            if (!had) Registry.CurrentUser.DeleteSubKeyTree(@"Software\LansaLia");
+            else if (old == null) Registry.CurrentUser.DeleteSubKey(key, false);
+            else using (RegistryKey k = Registry.CurrentUser.CreateSubKey(key)) k.SetValue("Size", old);
         }
     }
 
@@ -165,6 +165,12 @@ public class LansaLiaTests
             Assert.Equal("C52B", Get<TextBox>(f, "tb_product").Text);
             Assert.Equal(0x046D, usb.VendorId);
             Assert.Equal(0xC52B, usb.ProductId);
+
+            // With no row selected, a typed VID that is not hex leaves the filter as it was.
+            list.SelectedItems.Clear();
+            Get<TextBox>(f, "tb_vendor").Text = "XYZ";
+            Call(f, "HIDListView_SelectedIndexChanged", f, EventArgs.Empty);
+            Assert.Equal(0x046D, usb.VendorId);
         }
     }
 
@@ -214,13 +220,14 @@ public class LansaLiaTests
             Assert.Equal(new[] { "HELP", "STATUS" }, Rows(f));
             Assert.Equal("STATUS", Command(f).Items[0]);
 
-            // 70 characters: the warning, then the echo comes back in two reports as one line.
+            // 70 characters: the warning, and nothing is sent.
             string text = new string('x', 60) + "0123456789";
             var texts = new List<string>();
             Answer(Ok(texts));
             SendAndWait(f, text, 3);
+            Pump(() => false, 300);
             Assert.Equal(new[] { "Max lunghezza 62 caratteri" }, texts);
-            Assert.Equal(text, Rows(f).Last());
+            Assert.Equal(new[] { "HELP", "STATUS" }, Rows(f));
         }
     }
 
@@ -230,7 +237,7 @@ public class LansaLiaTests
         using (App f = Connected())
         {
             Get<ComboBox>(f, "SendTypeCombo").SelectedIndex = 1;
-            Assert.Equal(string.Concat(Enumerable.Repeat("00 ", 16)), Command(f).Text);
+            Assert.Equal(string.Concat(Enumerable.Repeat("00 ", 64)), Command(f).Text);
             SendAndWait(f, "1 2 255 16", 1);
             Assert.Equal(new[] { "01 02 FF 10 " }, Rows(f));
         }
@@ -275,6 +282,14 @@ public class LansaLiaTests
             try { logOn.Checked = false; } catch (System.ComponentModel.Win32Exception) { }
             Assert.Equal("Log on file:", logOn.Text);
             Assert.Equal(new[] { "T:A", "R:A", "B" }, File.ReadAllLines(log));
+
+            // Closing the window while logging keeps what was logged.
+            File.Delete(log);
+            Answer(Pick(Get<SaveFileDialog>(f, "saveFileDialog1"), log));
+            logOn.Checked = true;
+            SendAndWait(f, "C", 3);
+            f.Close();
+            Assert.Equal(new[] { "T:C", "R:C" }, File.ReadAllLines(log));
         }
         File.Delete(log);
     }
@@ -383,6 +398,16 @@ public class LansaLiaTests
                 Rewrite(bus);
                 Pump(() => Messages(f).Count(m => m == "My device was found") == 2);
                 Assert.Equal(2, Messages(f).Count(m => m == "My device was found"));
+
+                // A removal raised on another thread is handled once, on the window's thread.
+                ListView list = Get<ListView>(f, "HIDListView");
+                var threads = new List<int>();
+                list.SelectedIndexChanged += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
+                var worker = new Thread(() => Call(f, "usb_OnDeviceRemoved", "Acme;X1;1234;ABCD", EventArgs.Empty));
+                worker.Start();
+                Pump(() => !worker.IsAlive);
+                Assert.NotEmpty(threads);
+                Assert.All(threads, id => Assert.Equal(Thread.CurrentThread.ManagedThreadId, id));
             }
         }
         finally
@@ -463,19 +488,19 @@ public class LansaLiaTests
     [Fact]
     public void CommandListParsingAndMissingListCancelled()
     {
-        string file = Temp("RESET ;Restart", "X", "", "A;B;C", " GO;Run");
+        string file = Temp("RESET ;Restart", "X", "", "A;B;C", " GO;Run", "HELP");
+        string beside = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "command_list.txt");
+        File.Copy(file, beside, true);
+        string[] expected = { "RESET|Restart", "A|B", " GO|Run", "HELP|" };
         using (var d = new SaveLoadCommnds())
         {
+            d.Show();   // loads the list beside the program
+            ListView list = Get<ListView>(d, "listView1");
+            Assert.Equal(expected, list.Items.Cast<ListViewItem>().Select(i => i.Text + "|" + i.SubItems[1].Text));
+            File.Delete(beside);
             Answer(Pick(Get<OpenFileDialog>(d, "openFileDialog1"), file));
             Call(d, "LoadFromFileBtn_Click", d, EventArgs.Empty);
-            ListView list = Get<ListView>(d, "listView1");
-            Assert.Equal(new[] { "RESET|Restart", "A|B", " GO|Run" },
-                list.Items.Cast<ListViewItem>().Select(i => i.Text + "|" + i.SubItems[1].Text));
-
-            File.WriteAllLines(file, new[] { "NOSEMICOLON" });
-            Answer(Pick(Get<OpenFileDialog>(d, "openFileDialog1"), file));
-            var e = Assert.Throws<TargetInvocationException>(() => Call(d, "LoadFromFileBtn_Click", d, EventArgs.Empty));
-            Assert.IsType<IndexOutOfRangeException>(e.InnerException);
+            Assert.Equal(expected, list.Items.Cast<ListViewItem>().Select(i => i.Text + "|" + i.SubItems[1].Text));
         }
         File.Delete(file);
 

@@ -78,7 +78,7 @@ namespace UsbApp
             //and list them in the 
             UpdateHIDList();
             //Read Window size key
-            RegistryKey Root = Registry.LocalMachine.OpenSubKey("Software");
+            RegistryKey Root = Registry.CurrentUser.OpenSubKey("Software");
             // If the key is missing, the form keeps its designer window state.
             RegistryKey RootOnProduct = Root.OpenSubKey("LansaLia");
 
@@ -128,7 +128,9 @@ namespace UsbApp
         {
             if (this.InvokeRequired)
             {
+                // Re-entered on the UI thread, which does the reset work below.
                 this.Invoke(new EventHandler(usb_OnDeviceRemoved), new object[] { sender, e });
+                return;
             }
             else
             {
@@ -274,14 +276,15 @@ namespace UsbApp
 					btn_send.Text = "Timer";
 				}				
 				
-				if ((SendTypeCombo.SelectedIndex == 0) && (text2Send.Length >= usb.SpecifiedDevice.OutputReportLength - 2))
+				if ((SendTypeCombo.SelectedIndex == 0) && (text2Send.Length > usb.SpecifiedDevice.OutputReportLength - 2))
 				{
 					MessageBox.Show("Max lunghezza 62 caratteri");
+					return;
 				}
 				// Every send goes to the top of the history, including repeats of the same
 				// command.
 				m_SendCombo.Items.Insert(0, text2Send);
-				text2Send.Trim();;
+				text2Send = text2Send.Trim();
 				lb_read.SelectedIndex = -1;
 
 				byte[] writedata;
@@ -435,7 +438,7 @@ namespace UsbApp
                     }
                 }
             }
-            lb_read.SelectedItem = lb_read.Items.Count;
+            lb_read.SelectedIndex = lb_read.Items.Count - 1;
         }
 
         private void usb_OnDataSend(object sender, System.EventArgs e)
@@ -463,7 +466,7 @@ namespace UsbApp
                 {
                     length = 16;
                 }
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < length; i++)
                 {
                     newString += "00 ";
                 }
@@ -565,15 +568,21 @@ namespace UsbApp
 				tb_vendor.Text = HIDListView.Items[i].SubItems[2].Text;
 				tb_product.Text = HIDListView.Items[i].SubItems[3].Text;
 			}    
-			// Text shorter than two characters leaves the filter unchanged. Values are hex, so
-			// "1A" gives 26.
-			if (tb_product.Text.Length>1)
+			// Text shorter than two characters, or not hex, leaves the filter unchanged. Values are
+			// hex, so "1A" gives 26.
+			try
 			{
-				usb.ProductId = int.Parse(tb_product.Text, NumberStyles.HexNumber);
+				if (tb_product.Text.Length>1)
+				{
+					usb.ProductId = int.Parse(tb_product.Text, NumberStyles.HexNumber);
+				}
+				if (tb_vendor.Text.Length>1)
+				{
+					usb.VendorId = int.Parse(tb_vendor.Text, NumberStyles.HexNumber);
+				}
 			}
-			if (tb_vendor.Text.Length>1)
+			catch (SystemException)
 			{
-				usb.VendorId = int.Parse(tb_vendor.Text, NumberStyles.HexNumber);
 			}
 			this.Update();
         }
@@ -623,7 +632,7 @@ namespace UsbApp
 		private void LansaLia_FormClosing(object sender, FormClosingEventArgs e)
 		{
             //Save Window size key
-            RegistryKey Root = Registry.LocalMachine.OpenSubKey("Software", true);
+            RegistryKey Root = Registry.CurrentUser.OpenSubKey("Software", true);
             RegistryKey RootOnProduct = Root.CreateSubKey("LansaLia");
             RegistryKey WindowSize = RootOnProduct.CreateSubKey("SizeWindow");
 
@@ -640,6 +649,13 @@ namespace UsbApp
             WindowSize.Close();
             RootOnProduct.Close();
             Root.Close();  
+
+            // A log still open is closed with the window, so its last lines are written.
+            if (m_StreamWriter != null)
+            {
+                m_StreamWriter.Close();
+                m_StreamWriter = null;
+            }
 		}
 
         private void CommandListBtn_Click(object sender, EventArgs e)

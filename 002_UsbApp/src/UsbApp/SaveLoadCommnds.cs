@@ -177,15 +177,15 @@ namespace UsbApp
 				while((strCommand = m_StreamReader.ReadLine()) != null)
 				{
 					// Only lines longer than one character are used, each read as
-					// "command;description". Text after a second ';' is dropped. A kept line needs
-					// a ';' or str[1] throws.
+					// "command;description". Text after a second ';' is dropped. A line with no ';'
+					// is a command with no description.
 					if(strCommand.Length > 1)
 					{
 						string[] str = (strCommand).Split(';');
 						// Only trailing spaces are cut from the command, so "RESET ;Restart" gives
 						// "RESET" and "Restart".
 						ListViewItem item = new ListViewItem((str[0]).TrimEnd(' '), 0);
-						item.SubItems.Add(str[1]);
+						item.SubItems.Add(str.Length > 1 ? str[1] : "");
 						item.Checked = true;
 						listView1.Items.Add(item);
 					}
@@ -220,7 +220,7 @@ namespace UsbApp
 					{
 						string[] str = (strCommand).Split(';');
 						ListViewItem item = new ListViewItem((str[0]).TrimEnd(' '), 0);
-						item.SubItems.Add(str[1]);
+						item.SubItems.Add(str.Length > 1 ? str[1] : "");
 						item.Checked = true;
 						listView1.Items.Add(item);
 					}
